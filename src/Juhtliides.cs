@@ -317,11 +317,11 @@ namespace KRATT_remote_control
 
             //Edastab drive tähemärgi ühendatud seadmele
 
-            char[] puhver = { drive, drive };
+            char[] puhver = { drive, drive1 };
 
-            // Each call sends the current drive letter twice. These letters are plain ASCII, so
-            // the port's default encoding makes them one byte each and every call queues two
-            // bytes.
+            // Each call sends the current drive letter, then the speed letter. These letters are
+            // plain ASCII, so the port's default encoding makes them one byte each and every call
+            // queues two bytes.
             serialPort1.Write(puhver, 0, 2);
 
 
