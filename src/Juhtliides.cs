@@ -74,6 +74,9 @@ namespace KRATT_remote_control
             // form is created again.
             PortideLeidmine();
 
+            // A key let go after textBox1 has lost the focus never reaches HandleKeyUp.
+            textBox1.LostFocus += textBox1_LostFocus;
+
             
             // Steering and speed inputs stay disabled until a port is opened.
             textBox1.Enabled = false;
@@ -137,7 +140,7 @@ namespace KRATT_remote_control
             {
 
                 // Auto-repeat raises KeyDown again and again while a key is held. Keeping each key
-                // in the list once means the single Remove on KeyUp clears it.
+                // in the list once means the removal on KeyUp clears it.
                 KlahviMassiiv.Add(e.KeyData);
 
                
@@ -164,8 +167,8 @@ namespace KRATT_remote_control
         {
 
             //eemaldab nuppu/nupud massiivist , kui nuppu/nuppe on lastud lahti
-
-             KlahviMassiiv.Remove(e.KeyData);
+            // Matched by key alone, as a modifier pressed or let go meanwhile changes KeyData.
+             KlahviMassiiv.RemoveAll(klahv => (klahv & Keys.KeyCode) == e.KeyCode);
 
             
 
@@ -188,6 +191,20 @@ namespace KRATT_remote_control
             e.Handled = true;
 
 
+
+        }
+
+
+
+        private void textBox1_LostFocus(object sender, EventArgs e)
+
+        {
+
+            //fookuse kadudes loetakse kõik nupud lahti lastuks
+
+            KlahviMassiiv.Clear();
+
+            lipp = 0;
 
         }
 
@@ -483,8 +500,8 @@ namespace KRATT_remote_control
 
         /// <summary>
         /// Drawing this box also picks the drive letter from the held arrow keys: Down a, Up b,
-        /// Down+Right c, Up+Right d, Left e, Right f, none x. Left with Up or Down matches no
-        /// branch here, and pMootor_Paint sets those letters.
+        /// Down+Right c, Up+Right d, Left e, Right f, any other x. Left with Up or Down gives x
+        /// here, and pMootor_Paint then sets those letters.
         /// </summary>
         private void vMootor_Paint(object sender, PaintEventArgs e)
 
@@ -492,11 +509,10 @@ namespace KRATT_remote_control
 
             
 
-            // Refresh invalidates the whole 120x200 box, so height is 100 on a full repaint. A
-            // partial repaint gives a smaller clip and moves the midline.
+            // height comes from the box, not the clip, so it is 100 on a partial repaint too.
             int width = e.ClipRectangle.Width/2;
 
-            int height = e.ClipRectangle.Height/2;
+            int height = VaskMootor.ClientSize.Height/2;
 
 
 
@@ -664,11 +680,12 @@ namespace KRATT_remote_control
 
                 }
 
-                else if (!KlahviMassiiv.Contains(Keys.Down) && !KlahviMassiiv.Contains(Keys.Left) && !KlahviMassiiv.Contains(Keys.Right) && !KlahviMassiiv.Contains(Keys.Up))
+                else
 
                 {
 
-                    // x is set only when no arrow key is held at all.
+                    // x when no arrow key is held, or a pair that no branch takes (Left+Right,
+                    // Up+Down). pMootor_Paint runs after this and sets g and h.
                     drive = 'x';
 
                 }
@@ -697,7 +714,7 @@ namespace KRATT_remote_control
 
         {
 
-            int height = e.ClipRectangle.Height/2;
+            int height = paremMootor.ClientSize.Height/2;
 
 
 
@@ -1025,7 +1042,7 @@ namespace KRATT_remote_control
 
             this.ActiveControl = paremMootor;
 
-            this.ActiveControl = Power;
+            this.ActiveControl = textBox1;
 
 
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
@@ -101,6 +102,7 @@ namespace KRATT_remote_control.Tests
             using (var form = Uus("57600"))
             {
                 AssertConnected(form, true);
+                Assert.Same(Osa<TextBox>(form, "textBox1"), form.ActiveControl);
                 Assert.Equal(57600, Osa<SerialPort>(form, "serialPort1").BaudRate);
                 Osa<Button>(form, "COMport").PerformClick();
                 AssertConnected(form, false);
@@ -155,6 +157,27 @@ namespace KRATT_remote_control.Tests
                     Klahv(form, "OnKeyUp", keys);
                     Assert.Equal('x', form.drive);
                 }
+                // A partial repaint of the boxes, as under a window moved away, while Down is held.
+                Klahv(form, "OnKeyDown", Keys.Down);
+                MethodInfo paint = typeof(Control).GetMethod("OnPaint", BindingFlags.NonPublic | BindingFlags.Instance);
+                using (var bitmap = new Bitmap(120, 200))
+                using (var graphics = Graphics.FromImage(bitmap))
+                    foreach (string box in new[] { "VaskMootor", "paremMootor" })
+                        paint.Invoke(Osa<PictureBox>(form, box), new object[] { new PaintEventArgs(graphics, new Rectangle(0, 0, 120, 20)) });
+                Assert.Equal('a', form.drive);
+            }
+        }
+
+        [Fact]
+        public void ArrowLetGoUnderModifierOrAfterFocusLossStops()
+        {
+            using (var form = Uus("38400"))
+            {
+                Klahv(form, "OnKeyDown", Keys.Up, Keys.Shift | Keys.ShiftKey);
+                Klahv(form, "OnKeyUp", Keys.Up | Keys.Shift, Keys.ShiftKey);
+                Assert.Equal('x', form.drive);
+                Assert.True(robot.Receives("bi", () => Klahv(form, "OnKeyDown", Keys.Up)));
+                Assert.True(robot.Receives("xi", () => Osa<TrackBar>(form, "Kiirus").Focus()));
             }
         }
 
