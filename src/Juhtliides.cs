@@ -390,10 +390,6 @@ namespace KRATT_remote_control
 
             
 
-            int width = e.ClipRectangle.Width;
-
-            int height = e.ClipRectangle.Height;
-
 
 
             Color tust = Color.FromArgb(237, 249, 252);
@@ -510,8 +506,6 @@ namespace KRATT_remote_control
             
 
             // height comes from the box, not the clip, so it is 100 on a partial repaint too.
-            int width = e.ClipRectangle.Width/2;
-
             int height = VaskMootor.ClientSize.Height/2;
 
 
@@ -523,8 +517,6 @@ namespace KRATT_remote_control
             e.Graphics.Clear(tust);
 
 
-
-            Color roheline = Color.FromArgb(60, 251, 141);
 
             Color sinine = Color.FromArgb(8, 101, 173);
 
@@ -584,9 +576,9 @@ namespace KRATT_remote_control
 
                         // The red part is 250 at y=100 and 64 at y=7. A height above 102 (a box
                         // taller than 205) would push it past 255, and FromArgb would throw.
-                        Color roheline2 = Color.FromArgb(50+(2*y), 255, 147);
+                        Color roheline = Color.FromArgb(50+(2*y), 255, 147);
 
-                        e.Graphics.DrawLine(new Pen(roheline2, 2), new Point(5, y), new Point(115, y));
+                        e.Graphics.DrawLine(new Pen(roheline, 2), new Point(5, y), new Point(115, y));
 
 
 
@@ -626,9 +618,9 @@ namespace KRATT_remote_control
 
                     {
 
-                        Color roheline2 = Color.FromArgb(50 + (2 * y), 255, 147);
+                        Color roheline = Color.FromArgb(50 + (2 * y), 255, 147);
 
-                        e.Graphics.DrawLine(new Pen(roheline2, 2), new Point(5, y), new Point(115, y));
+                        e.Graphics.DrawLine(new Pen(roheline, 2), new Point(5, y), new Point(115, y));
 
                     }
 
@@ -670,9 +662,9 @@ namespace KRATT_remote_control
 
                     {
 
-                        Color roheline2 = Color.FromArgb(50 + (2 * y), 255, 147);
+                        Color roheline = Color.FromArgb(50 + (2 * y), 255, 147);
 
-                        e.Graphics.DrawLine(new Pen(roheline2, 2), new Point(5, y), new Point(115, y));
+                        e.Graphics.DrawLine(new Pen(roheline, 2), new Point(5, y), new Point(115, y));
 
                     }
 
@@ -726,8 +718,6 @@ namespace KRATT_remote_control
 
 
 
-            Color roheline = Color.FromArgb(60, 251, 141);
-
             Color sinine = Color.FromArgb(8, 101, 173);
 
 
@@ -778,9 +768,9 @@ namespace KRATT_remote_control
 
                 {
 
-                    Color roheline2 = Color.FromArgb(50 + (2 * y), 255, 147);
+                    Color roheline = Color.FromArgb(50 + (2 * y), 255, 147);
 
-                    e.Graphics.DrawLine(new Pen(roheline2, 2), new Point(5, y), new Point(115, y));
+                    e.Graphics.DrawLine(new Pen(roheline, 2), new Point(5, y), new Point(115, y));
 
 
 
@@ -798,9 +788,9 @@ namespace KRATT_remote_control
 
                     {
 
-                        Color roheline2 = Color.FromArgb(50 + (2 * y), 255, 147);
+                        Color roheline = Color.FromArgb(50 + (2 * y), 255, 147);
 
-                        e.Graphics.DrawLine(new Pen(roheline2, 2), new Point(5, y), new Point(115, y));
+                        e.Graphics.DrawLine(new Pen(roheline, 2), new Point(5, y), new Point(115, y));
 
 
 
@@ -860,9 +850,9 @@ namespace KRATT_remote_control
 
                 {
 
-                    Color roheline2 = Color.FromArgb(50 + (2 * y), 255, 147);
+                    Color roheline = Color.FromArgb(50 + (2 * y), 255, 147);
 
-                    e.Graphics.DrawLine(new Pen(roheline2, 2), new Point(5, y), new Point(115, y));
+                    e.Graphics.DrawLine(new Pen(roheline, 2), new Point(5, y), new Point(115, y));
 
                 }
 
