@@ -272,9 +272,7 @@ namespace KRATT_remote_control
 
             {
 
-                // The limits 1 and 3 match the TrackBar's Minimum and Maximum, so Value is never
-                // set out of range.
-                if(Kiirus.Value < 3) { Kiirus.Value += 1; }
+                if(Kiirus.Value < Kiirus.Maximum) { Kiirus.Value += 1; }
 
                 lipp2 = 0;
 
@@ -297,7 +295,7 @@ namespace KRATT_remote_control
 
             {
 
-                if (Kiirus.Value > 1) { Kiirus.Value -= 1; }
+                if (Kiirus.Value > Kiirus.Minimum) { Kiirus.Value -= 1; }
 
                 lipp3 = 0;
 
@@ -339,7 +337,7 @@ namespace KRATT_remote_control
             // Each call sends the current drive letter, then the speed letter. These letters are
             // plain ASCII, so the port's default encoding makes them one byte each and every call
             // queues two bytes.
-            serialPort1.Write(puhver, 0, 2);
+            serialPort1.Write(puhver, 0, puhver.Length);
 
 
 
