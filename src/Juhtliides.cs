@@ -30,13 +30,13 @@ namespace KRATT_remote_control
 
 
 
-        public int lipp = 0;
+        public int liigub = 0;
 
-        public int lipp1 = 0;
+        public int portAvatud = 0;
 
-        public int lipp2 = 1;
+        public int zValmis = 1;
 
-        public int lipp3 = 1;
+        public int xValmis = 1;
 
 
 
@@ -147,7 +147,7 @@ namespace KRATT_remote_control
 
             }
 
-            lipp = 1;
+            liigub = 1;
 
             Puhastus();
 
@@ -174,7 +174,7 @@ namespace KRATT_remote_control
 
             //kui noolenuppe enam ei hoita all siis seiska mootorid
 
-            if (!(KlahviMassiiv.Contains(Keys.Down) || KlahviMassiiv.Contains(Keys.Right) || KlahviMassiiv.Contains(Keys.Up) || KlahviMassiiv.Contains(Keys.Left))) { lipp = 0; }
+            if (!(KlahviMassiiv.Contains(Keys.Down) || KlahviMassiiv.Contains(Keys.Right) || KlahviMassiiv.Contains(Keys.Up) || KlahviMassiiv.Contains(Keys.Left))) { liigub = 0; }
 
         
 
@@ -204,7 +204,7 @@ namespace KRATT_remote_control
 
             KlahviMassiiv.Clear();
 
-            lipp = 0;
+            liigub = 0;
 
         }
 
@@ -257,7 +257,7 @@ namespace KRATT_remote_control
 
 
         /// <summary>
-        /// lipp2 and lipp3 are latches so that one press of Z or X moves the speed by exactly one
+        /// zValmis and xValmis are latches so that one press of Z or X moves the speed by exactly one
         /// step, however many ticks the key stays held.
         /// </summary>
         private void Kiirused()
@@ -268,47 +268,47 @@ namespace KRATT_remote_control
 
             //Z - kiirus suuremaks
 
-            if (KlahviMassiiv.Contains(Keys.Z) && lipp2 == 1)
+            if (KlahviMassiiv.Contains(Keys.Z) && zValmis == 1)
 
             {
 
                 if(Kiirus.Value < Kiirus.Maximum) { Kiirus.Value += 1; }
 
-                lipp2 = 0;
+                zValmis = 0;
 
 
 
             }
 
-            else if (!(KlahviMassiiv.Contains(Keys.Z) || lipp2 != 0))
+            else if (!(KlahviMassiiv.Contains(Keys.Z) || zValmis != 0))
 
             {
 
                 // This re-arms the latch only once Z is no longer held.
-                lipp2 = 1;
+                zValmis = 1;
 
             }
 
             //X - kiirus väiksemaks
 
-            if (KlahviMassiiv.Contains(Keys.X) && lipp3 == 1)
+            if (KlahviMassiiv.Contains(Keys.X) && xValmis == 1)
 
             {
 
                 if (Kiirus.Value > Kiirus.Minimum) { Kiirus.Value -= 1; }
 
-                lipp3 = 0;
+                xValmis = 0;
 
 
 
             }
 
-            else if (!(KlahviMassiiv.Contains(Keys.X) || lipp3 != 0))
+            else if (!(KlahviMassiiv.Contains(Keys.X) || xValmis != 0))
 
             {
 
                 // Same re-arming for X.
-                lipp3 = 1;
+                xValmis = 1;
 
             }
 
@@ -416,9 +416,9 @@ namespace KRATT_remote_control
             
 
 
-            // lipp1 is 0 while disconnected. In that case only the frame is drawn and drive1 is
+            // portAvatud is 0 while disconnected. In that case only the frame is drawn and drive1 is
             // left as it was.
-            if (lipp1 == 0)
+            if (portAvatud == 0)
 
             {
 
@@ -968,7 +968,7 @@ namespace KRATT_remote_control
 
                 // This part follows the port's actual state rather than the branch taken above, so
                 // a failed open still leaves the disconnected layout.
-                lipp1 = 1;
+                portAvatud = 1;
 
                 //Muudab COM Porti nuppu
 
@@ -998,7 +998,7 @@ namespace KRATT_remote_control
 
             {
 
-                lipp1 = 0;
+                portAvatud = 0;
 
                 //...ja siis jälle tagasi
 
