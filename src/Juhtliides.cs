@@ -26,7 +26,7 @@ namespace KRATT_remote_control
 
         public char drive = 'x';
 
-        public char drive1 = 'x';
+        public char speed = 'x';
 
 
 
@@ -332,7 +332,7 @@ namespace KRATT_remote_control
 
             //Edastab drive tähemärgi ühendatud seadmele
 
-            char[] puhver = { drive, drive1 };
+            char[] puhver = { drive, speed };
 
             // Each call sends the current drive letter, then the speed letter. These letters are
             // plain ASCII, so the port's default encoding makes them one byte each and every call
@@ -416,7 +416,7 @@ namespace KRATT_remote_control
             
 
 
-            // portAvatud is 0 while disconnected. In that case only the frame is drawn and drive1 is
+            // portAvatud is 0 while disconnected. In that case only the frame is drawn and speed is
             // left as it was.
             if (portAvatud == 0)
 
@@ -430,7 +430,7 @@ namespace KRATT_remote_control
 
             {
 
-                drive1 = 'i';
+                speed = 'i';
 
                 // Lines every 3 px starting at x=4: level 1 draws 6 lines up to x=19, level 2
                 // draws 19 up to x=58, level 3 draws 34 up to x=103.
@@ -450,7 +450,7 @@ namespace KRATT_remote_control
 
             {
 
-                drive1 = 'j';
+                speed = 'j';
 
                 for (int vaatlus = 4; vaatlus < 61; vaatlus += 3)
 
@@ -468,7 +468,7 @@ namespace KRATT_remote_control
 
             {
 
-                drive1 = 'k';
+                speed = 'k';
 
                 for (int vaatlus = 4; vaatlus < 106; vaatlus += 3)
 

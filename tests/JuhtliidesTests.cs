@@ -193,7 +193,7 @@ namespace KRATT_remote_control.Tests
                     Klahv(form, "OnKeyDown", key, key, key);
                     Klahv(form, "OnKeyUp", key);
                     Assert.Equal(value, kiirus.Value);
-                    Assert.Equal(letter, form.drive1);
+                    Assert.Equal(letter, form.speed);
                 }
             }
         }
