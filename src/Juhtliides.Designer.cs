@@ -30,7 +30,7 @@ namespace KRATT_remote_control
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Juhtliides));
-            this.VaskMootor = new System.Windows.Forms.PictureBox();
+            this.VasakMootor = new System.Windows.Forms.PictureBox();
             this.paremMootor = new System.Windows.Forms.PictureBox();
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
@@ -52,7 +52,7 @@ namespace KRATT_remote_control
             this.label7 = new System.Windows.Forms.Label();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.Help1 = new System.Windows.Forms.ToolStripMenuItem();
-            ((System.ComponentModel.ISupportInitialize)(this.VaskMootor)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.VasakMootor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.paremMootor)).BeginInit();
             this.statusStrip1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.Kiirus)).BeginInit();
@@ -61,16 +61,16 @@ namespace KRATT_remote_control
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
-            // VaskMootor
+            // VasakMootor
             // 
-            this.VaskMootor.BackColor = System.Drawing.Color.AliceBlue;
-            this.VaskMootor.Location = new System.Drawing.Point(70, 90);
-            this.VaskMootor.Name = "VaskMootor";
-            this.VaskMootor.Size = new System.Drawing.Size(120, 200);
-            this.VaskMootor.TabIndex = 0;
-            this.VaskMootor.TabStop = false;
-            this.VaskMootor.Click += new System.EventHandler(this.VaskMootor_Click);
-            this.VaskMootor.Paint += new System.Windows.Forms.PaintEventHandler(this.vMootor_Paint);
+            this.VasakMootor.BackColor = System.Drawing.Color.AliceBlue;
+            this.VasakMootor.Location = new System.Drawing.Point(70, 90);
+            this.VasakMootor.Name = "VasakMootor";
+            this.VasakMootor.Size = new System.Drawing.Size(120, 200);
+            this.VasakMootor.TabIndex = 0;
+            this.VasakMootor.TabStop = false;
+            this.VasakMootor.Click += new System.EventHandler(this.VasakMootor_Click);
+            this.VasakMootor.Paint += new System.Windows.Forms.PaintEventHandler(this.vMootor_Paint);
             // 
             // paremMootor
             // 
@@ -329,7 +329,7 @@ namespace KRATT_remote_control
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.paremMootor);
-            this.Controls.Add(this.VaskMootor);
+            this.Controls.Add(this.VasakMootor);
             this.ForeColor = System.Drawing.SystemColors.HotTrack;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -337,7 +337,7 @@ namespace KRATT_remote_control
             this.Name = "Juhtliides";
             this.Text = "KRATT Remote Control";
             this.Load += new System.EventHandler(this.Juhtliides_Load);
-            ((System.ComponentModel.ISupportInitialize)(this.VaskMootor)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.VasakMootor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.paremMootor)).EndInit();
             this.statusStrip1.ResumeLayout(false);
             this.statusStrip1.PerformLayout();
@@ -354,7 +354,7 @@ namespace KRATT_remote_control
 
         #endregion
 
-        private System.Windows.Forms.PictureBox VaskMootor;
+        private System.Windows.Forms.PictureBox VasakMootor;
         private System.Windows.Forms.PictureBox paremMootor;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;

@@ -221,7 +221,7 @@ namespace KRATT_remote_control
    
                 // Refresh paints at once, so vMootor_Paint and pMootor_Paint have already updated
                 // drive when Puhastus returns.
-                VaskMootor.Refresh();
+                VasakMootor.Refresh();
 
                 paremMootor.Refresh();
 
@@ -246,7 +246,7 @@ namespace KRATT_remote_control
 
 
 
-        private void VaskMootor_Click(object sender, EventArgs e)
+        private void VasakMootor_Click(object sender, EventArgs e)
 
         {
 
@@ -504,7 +504,7 @@ namespace KRATT_remote_control
             
 
             // height comes from the box, not the clip, so it is 100 on a partial repaint too.
-            int height = VaskMootor.ClientSize.Height/2;
+            int height = VasakMootor.ClientSize.Height/2;
 
 
 
@@ -1026,7 +1026,7 @@ namespace KRATT_remote_control
 
             //Eemaldab fookuse ühendus nupult, et noolklahvid loetaks sisse
 
-            this.ActiveControl = VaskMootor;
+            this.ActiveControl = VasakMootor;
 
             this.ActiveControl = paremMootor;
 

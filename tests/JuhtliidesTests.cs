@@ -162,7 +162,7 @@ namespace KRATT_remote_control.Tests
                 MethodInfo paint = typeof(Control).GetMethod("OnPaint", BindingFlags.NonPublic | BindingFlags.Instance);
                 using (var bitmap = new Bitmap(120, 200))
                 using (var graphics = Graphics.FromImage(bitmap))
-                    foreach (string box in new[] { "VaskMootor", "paremMootor" })
+                    foreach (string box in new[] { "VasakMootor", "paremMootor" })
                         paint.Invoke(Osa<PictureBox>(form, box), new object[] { new PaintEventArgs(graphics, new Rectangle(0, 0, 120, 20)) });
                 Assert.Equal('a', form.drive);
             }
