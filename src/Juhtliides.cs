@@ -390,11 +390,11 @@ namespace KRATT_remote_control
 
 
 
-            Color tust = Color.FromArgb(237, 249, 252);
+            Color taust = Color.FromArgb(237, 249, 252);
 
 
 
-            e.Graphics.Clear(tust);
+            e.Graphics.Clear(taust);
 
 
 
@@ -508,11 +508,11 @@ namespace KRATT_remote_control
 
 
 
-            Color tust = Color.FromArgb(237, 249, 252);
+            Color taust = Color.FromArgb(237, 249, 252);
 
 
 
-            e.Graphics.Clear(tust);
+            e.Graphics.Clear(taust);
 
 
 
@@ -708,11 +708,11 @@ namespace KRATT_remote_control
 
 
 
-            Color tust = Color.FromArgb(237, 249, 252);
+            Color taust = Color.FromArgb(237, 249, 252);
 
 
 
-            e.Graphics.Clear(tust);
+            e.Graphics.Clear(taust);
 
 
 
